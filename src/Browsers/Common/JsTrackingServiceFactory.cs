@@ -24,7 +24,7 @@ namespace CyneRex.Browsers.Common
         /// The service is resolved once and then reused. If no RuntimeContext exists at first
         /// access, the null result is cached for the lifetime of the factory.
         /// </summary>
-        private readonly Lazy<IJsTrackingService> _lazyContextMenuOpener = new Lazy<IJsTrackingService>(() =>
+        private readonly Lazy<IJsTrackingService> _lazyTrackingService = new Lazy<IJsTrackingService>(() =>
         {
             var ctx = RuntimeContext.Current;
             if (ctx is null)
@@ -36,7 +36,7 @@ namespace CyneRex.Browsers.Common
 
         public IJsTrackingService CreateService()
         {
-            return _lazyContextMenuOpener.Value;
+            return _lazyTrackingService.Value;
         }
 
         /// <summary>
