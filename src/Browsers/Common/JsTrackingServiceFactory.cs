@@ -31,7 +31,7 @@ namespace CyneRex.Browsers.Common
             {
                 return null;
             }
-            return ServiceProviderServiceExtensions.GetService<IJsTrackingService>(ctx.ServiceProvider);
+            return ctx.ServiceProvider.GetService<IJsTrackingService>();
         });
 
         public IJsTrackingService CreateService()
